@@ -55,17 +55,13 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class CheckedComboBoxEdit : Control
     {
-        private readonly ToolStripDropDown mDropDown;
-        private readonly CheckedListBox mList;
+        private readonly ToolStripDropDownMenu mDropDown;
 
         public CheckedComboBoxEdit()
         {
             Properties = new RepositoryItemCheckedComboBoxEdit();
             BackColor = SystemColors.Window;
-            mList = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None };
-            mList.ItemCheck += mList_ItemCheck;
-            mDropDown = new ToolStripDropDown { Padding = Padding.Empty };
-            mDropDown.Items.Add(new ToolStripControlHost(mList) { Margin = Padding.Empty, AutoSize = false });
+            mDropDown = new ToolStripDropDownMenu { ShowCheckMargin = true, ShowImageMargin = false };
         }
 
         public event EventHandler EditValueChanged;
@@ -84,16 +80,21 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
             if (ReadOnly)
                 return;
-            mList.Items.Clear();
+            mDropDown.Items.Clear();
             foreach (CheckedListBoxItem item in Properties.Items)
-                mList.Items.Add(item.Value, item.CheckState);
-            mDropDown.Items[0].Size = new Size(Width, mList.ItemHeight * mList.Items.Count + 4);
+            {
+                var menuItem = new ToolStripMenuItem(item.Value.ToString()) { CheckOnClick = true, Checked = item.CheckState == CheckState.Checked, Tag = item };
+                menuItem.CheckedChanged += menuItem_CheckedChanged;
+                mDropDown.Items.Add(menuItem);
+            }
+            mDropDown.Font = Font;
             mDropDown.Show(this, 0, Height);
         }
 
-        private void mList_ItemCheck(object sender, ItemCheckEventArgs e)
+        private void menuItem_CheckedChanged(object sender, EventArgs e)
         {
-            Properties.Items.ElementAt(e.Index).CheckState = e.NewValue;
+            var menuItem = (ToolStripMenuItem)sender;
+            ((CheckedListBoxItem)menuItem.Tag).CheckState = menuItem.CheckState;
             Invalidate();
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }

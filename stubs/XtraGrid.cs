@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
+    /// <summary>The items of DataSource are read whenever the grid is shown.</summary>
     public class GridControl : DataGridView
     {
         private object mDataSource;
@@ -54,6 +55,7 @@ namespace DevExpress.XtraGrid
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            FillRows();
             if (!mLoaded)
             {
                 mLoaded = true;
@@ -61,9 +63,9 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void OnParentVisibleChanged(EventArgs e)
         {
-            base.OnVisibleChanged(e);
+            base.OnParentVisibleChanged(e);
             if (Visible)
                 FillRows();
         }
@@ -83,6 +85,7 @@ namespace DevExpress.XtraGrid
                 gridColumn.HeaderText = column.Caption;
                 gridColumn.MinimumWidth = Math.Max(column.MinWidth, 2);
                 gridColumn.ReadOnly = !column.OptionsColumn.AllowFocus;
+                gridColumn.FillWeight = gridColumn is DataGridViewCheckBoxColumn ? 30 : 100;
                 gridColumn.Tag = column;
                 Columns.Add(gridColumn);
             }
@@ -99,13 +102,13 @@ namespace DevExpress.XtraGrid
             return item.GetType().GetProperty(fieldName).GetValue(item, null);
         }
 
-        /// <summary>A ticked check box is reported to its repository item at once.</summary>
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>A click or key that ticks a check box is reported to its repository item at once.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            var checkEdit = ColumnOf(CurrentCell.OwningColumn).ColumnEdit as RepositoryItemCheckEdit;
-            if (IsCurrentCellDirty && checkEdit != null)
-                checkEdit.RaiseCheckedChanged(CurrentCell);
+            base.OnCellContentClick(e);
+            var checkEdit = e.RowIndex < 0 ? null : ColumnOf(Columns[e.ColumnIndex]).ColumnEdit as RepositoryItemCheckEdit;
+            if (checkEdit != null)
+                checkEdit.RaiseCheckedChanged(this);
         }
 
         /// <summary>A committed value is written into the row's item, then reported by the view.</summary>
@@ -258,7 +261,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Commits the value being edited into the row's item.</summary>
         public void PostEditor()
         {
-            GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            GridControl.EndEdit();
         }
 
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e)
