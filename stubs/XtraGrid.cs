@@ -32,7 +32,6 @@ namespace DevExpress.XtraGrid
             ViewCollection = new List<BaseView>();
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
-            AllowUserToResizeRows = false;
             AutoGenerateColumns = false;
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             RowHeadersVisible = false;
