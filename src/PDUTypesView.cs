@@ -64,6 +64,8 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
       // Adds the model's own items, so ticking a row changes the model objects themselves; this is
       // why WriteDataToModel has nothing to do.
       mPDUs.AddRange(p.PDUTypes);
+      // The plain list reports no change, so the grid is told to read it again.
+      mGridControl.RefreshDataSource();
     }
 
     public void WriteDataToModel()

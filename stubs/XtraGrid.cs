@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress GridControl and GridView, which are not available here: a WinForms
-// DataGridView that lists the items of DataSource in the columns of its main view whenever it is
-// shown, writes a committed check back into the item and raises the view's events. Only the
-// members that the GUI component uses are present; options and appearance are plain values.
+// DataGridView that lists the items of DataSource in the columns of its main view when it is first
+// shown and when asked to refresh, writes a committed check back into the item and raises the
+// view's events. Only the members that the GUI component uses are present; options and appearance
+// are plain values.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>The items of DataSource are read whenever the grid is shown.</summary>
+    /// <summary>The items of DataSource are read when the grid is first shown and on RefreshDataSource.</summary>
     public class GridControl : DataGridView
     {
         private object mDataSource;
@@ -62,10 +63,10 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        protected override void OnParentVisibleChanged(EventArgs e)
+        /// <summary>Lists the data source's items anew; a plain list tells the grid of no change itself.</summary>
+        public void RefreshDataSource()
         {
-            base.OnParentVisibleChanged(e);
-            if (Visible)
+            if (IsHandleCreated)
                 FillRows();
         }
 

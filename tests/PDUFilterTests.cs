@@ -41,6 +41,13 @@ namespace Tests
                 Assert.False(types[0].EnabledForImport || types[2].EnabledForImport);
                 Assert.True(types[1].EnabledForImport);
                 Assert.Equal(new[] { 0, 2 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
+
+                // The host initializes the shown component again with other PDU types.
+                var others = Host.SampleParameters();
+                others.PDUTypes.RemoveAt(0);
+                host.Component.Initialize(others);
+                host.Show<PDUTypesView>("PDU Filter");
+                Assert.Equal(new object[] { "NmPdu", "MultiplexedIPdu" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
             }
         }
     }
