@@ -140,12 +140,14 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             {
                 return mParentItem;
             }
-            // Assigning a cluster adds this channel to that cluster's children. Reassigning does
-            // not detach it from an earlier cluster, and null unlinks it from the current one.
+            // Assigning a cluster moves this channel from an earlier cluster's children to that
+            // cluster's, and null unlinks it from the current one.
             set
             {
                 if (value != null)
                 {
+                    if (mParentItem != null)
+                        mParentItem.RemoveChild(this);
                     mParentItem = value;
                     mParentItem.AddChild(this);
                 }

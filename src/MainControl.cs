@@ -171,6 +171,9 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             {
                 components.Dispose();
             }
+            // Only the shown view sits in the panel, so the others are disposed here.
+            if (disposing)
+                mDataViews.ForEach(i => { (i as UserControl).Dispose(); });
             base.Dispose(disposing);
         }
 

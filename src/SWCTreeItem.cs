@@ -90,13 +90,14 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             {
                 return mParentItem;
             }
-            // Setting a parent registers this node in the parent's child list. Setting the same
-            // parent twice adds it twice, and switching to a new parent never removes it from the
-            // old one.
+            // Setting a parent moves this node from the former parent's child list to the new
+            // parent's, so it is listed once.
             set
             {
                 if (value != null)
                 {
+                    if (mParentItem != null)
+                        mParentItem.RemoveChild(this);
                     mParentItem = value;
                     mParentItem.AddChild(this);
                 }
