@@ -63,17 +63,9 @@ internal static class Program
         return p;
     }
 
-    /// <summary>The layer's bits by their main names; the enum's aliases make its own text ambiguous.</summary>
-    private static string LayerNames(AutosarLayer layer)
-    {
-        var names = new[] { AutosarLayer.eApplicationLayer, AutosarLayer.eSoftwareComponentLayer }.Where(l => layer.HasFlag(l))
-            .Select(l => l == AutosarLayer.eApplicationLayer ? "eApplicationLayer" : "eSoftwareComponentLayer");
-        return layer == AutosarLayer.NONE ? "NONE" : string.Join(" | ", names);
-    }
-
     private static void Print(ImportParameters p)
     {
-        Console.WriteLine("AutosarLayerToImport: " + LayerNames(p.AutosarLayerToImport));
+        Console.WriteLine("AutosarLayerToImport: " + p.AutosarLayerToImport);
         Console.WriteLine("NameSpaceDataTypesCOM: " + p.NameSpaceDataTypesCOM);
         Console.WriteLine("NameSpaceDataObjectsCOM: " + p.NameSpaceDataObjectsCOM);
         Console.WriteLine("NameSpaceDataTypesSWC: " + p.NameSpaceDataTypesSWC);

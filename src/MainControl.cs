@@ -50,11 +50,11 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             // The first AddViews call must put the general parameters view first, because AddViews
             // later keeps tree node 0 and removes only the rest. Later rebuilds leave this view
             // out of the dictionary.
-            mcurrentDataViews.Add((UInt32)AutosarLayer.eAppLayer, new IViewBase[] { mGeneralParametersView }); 
+            mcurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mGeneralParametersView }); 
             mSplitContainer.Panel1.Controls.Add(mNavigationView);     
             mNavigationView.Dock = DockStyle.Fill;
 
-            mNavigationView.AddViews(mcurrentDataViews, AutosarLayer.eAppLayer);
+            mNavigationView.AddViews(mcurrentDataViews, AutosarLayer.eSoftwareComponentLayer);
             mNavigationView.ViewSelected += mNavigationView_ViewSelected;
         }
 
@@ -135,16 +135,16 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             // as the retained tree node 0.
             mcurrentDataViews.Clear();
 
-            if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eCommLayer))
+            if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eApplicationLayer))
             {
-                mcurrentDataViews.Add((UInt32)AutosarLayer.eCommLayer, new IViewBase[] { 
+                mcurrentDataViews.Add((UInt32)AutosarLayer.eApplicationLayer, new IViewBase[] { 
                                                                         mSomeIPParametersView,
                                                                         mNetworksView,
                                                                         mPDUTypesView});
             }
-            if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eAppLayer))
+            if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eSoftwareComponentLayer))
             {
-                mcurrentDataViews.Add((UInt32)AutosarLayer.eAppLayer, new IViewBase[] { mSWCsView });
+                mcurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mSWCsView });
             }
 
             mNavigationView.AddViews(mcurrentDataViews, mViewModel.SelectedLayerMode.LayerMode);

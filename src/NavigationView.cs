@@ -56,7 +56,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             }
 
             //add communication views to root node if communication layer is given
-            if (asrLayer.HasFlag(AutosarLayer.eCommLayer))
+            if (asrLayer.HasFlag(AutosarLayer.eApplicationLayer))
             {
                 // AfterSelect recognises this group node by its text, so its text must stay
                 // Resources.Communication.
@@ -64,7 +64,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
 
                 // If the communication flag is set but the dictionary has no key for it, this
                 // lookup throws KeyNotFoundException.
-                foreach (IViewBase view in views[(UInt32)AutosarLayer.eCommLayer])
+                foreach (IViewBase view in views[(UInt32)AutosarLayer.eApplicationLayer])
                 {
                     TreeNode node = initialCommunicationsNode.Nodes.Add(view.GetDisplayName());
                     node.Tag = view;
@@ -76,12 +76,12 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
                 }
             }
 
-            //add software-components to root node if application layer is given
-            if (asrLayer.HasFlag(AutosarLayer.eAppLayer))
+            //add software-components to root node if software component layer is given
+            if (asrLayer.HasFlag(AutosarLayer.eSoftwareComponentLayer))
             {
-                foreach (IViewBase view in views[(UInt32)AutosarLayer.eAppLayer])
+                foreach (IViewBase view in views[(UInt32)AutosarLayer.eSoftwareComponentLayer])
                 {
-                    // Application-layer views are added as root nodes after the Communication
+                    // Software-component views are added as root nodes after the Communication
                     // group.
                     TreeNode node = mTreeView.Nodes.Add(view.GetDisplayName());
                     node.Tag = view;

@@ -82,7 +82,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             {
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
                 {
-                    eObject.CheckState = (eObject.Value as ViewAutosarLayerMode).LayerMode == AutosarLayer.Adaptive ? CheckState.Checked : CheckState.Unchecked;
+                    eObject.CheckState = (eObject.Value as ViewAutosarLayerMode).LayerMode == AutosarLayer.eApplicationLayer ? CheckState.Checked : CheckState.Unchecked;
                 }
 
                 mCbLayer.ReadOnly = true;
@@ -92,7 +92,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
                 {
                     // An entry is checked when its layer flag is contained in the saved selection.
-                    // A combined Classic | Adaptive selection therefore checks both entries.
+                    // A combined selection of both layers therefore checks both entries.
                     eObject.CheckState = mParams.SelectedLayerMode.LayerMode.HasFlag((eObject.Value as ViewAutosarLayerMode).LayerMode) ? CheckState.Checked : CheckState.Unchecked;
                 }
             }
@@ -117,23 +117,23 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
 
         /// <summary>
         /// Rebuilds SelectedLayerMode from the checked entries only. With nothing checked the
-        /// result is AutosarLayer.None. If an entry carries both flags, only Adaptive is added
-        /// because that test comes first.
+        /// result is AutosarLayer.NONE. If an entry carries both flags, only eApplicationLayer is
+        /// added because that test comes first.
         /// </summary>
         private void UpdateModelLayer()
         {
-            AutosarLayer modelLayerMode = AutosarLayer.None;
+            AutosarLayer modelLayerMode = AutosarLayer.NONE;
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
             {
                 if (eObject.CheckState == CheckState.Checked)
                 {
-                    if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.Adaptive))
+                    if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eApplicationLayer))
                     {
-                        modelLayerMode |= AutosarLayer.Adaptive;
+                        modelLayerMode |= AutosarLayer.eApplicationLayer;
                     }
-                    else if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.Classic))
+                    else if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eSoftwareComponentLayer))
                     {
-                        modelLayerMode |= AutosarLayer.Classic;
+                        modelLayerMode |= AutosarLayer.eSoftwareComponentLayer;
                     }
                 }
             }

@@ -10,13 +10,8 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporter.Interface
     public enum AutosarLayer
     {
         NONE = 0,
-        None = NONE,
         eApplicationLayer = 1,
-        eCommLayer = eApplicationLayer,
-        Adaptive = eApplicationLayer,
-        eSoftwareComponentLayer = 2,
-        eAppLayer = eSoftwareComponentLayer,
-        Classic = eSoftwareComponentLayer
+        eSoftwareComponentLayer = 2
     }
 
     public enum ProtocolType { eCAN, eEthernet, eFlexRay }
