@@ -207,15 +207,15 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             // Only the application and software component flags are kept from the stored value;
             // other bits are dropped. If both are set, the combined value matches neither list
             // entry and is shown as communication objects.
-            AutosarLayer a = AutosarLayer.NONE;
+            AutosarLayer layerToImport = AutosarLayer.NONE;
             if (mImportParams.AutosarLayerToImport.HasFlag(AutosarLayer.eApplicationLayer))
-                a |= AutosarLayer.eApplicationLayer;
+                layerToImport |= AutosarLayer.eApplicationLayer;
             if (mImportParams.AutosarLayerToImport.HasFlag(AutosarLayer.eSoftwareComponentLayer))
-                a |= AutosarLayer.eSoftwareComponentLayer;
+                layerToImport |= AutosarLayer.eSoftwareComponentLayer;
 
             // A new object is created here, so it never is one of the list entries. A combo box
             // that compares by reference will not show it as selected.
-            mAutosarLayerToImport = new ViewAutosarLayerMode(a);
+            mAutosarLayerToImport = new ViewAutosarLayerMode(layerToImport);
         }
 
         private void CreateViewModelClusters(List<IClusterInfo> clusters, List<ClusterChannelTreeItem> dataSource)

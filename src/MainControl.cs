@@ -15,7 +15,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
     {
         private ImportParameters mImportParameters;
         private List<IViewBase> mDataViews;
-        private Dictionary<UInt32, IViewBase[]> mcurrentDataViews;
+        private Dictionary<UInt32, IViewBase[]> mCurrentDataViews;
         private NavigationView mNavigationView;
         private ParametersView mGeneralParametersView;
         private SWCsView mSWCsView;
@@ -30,7 +30,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
         {
             InitializeComponent();
             mDataViews = new List<IViewBase>();
-            mcurrentDataViews = new Dictionary<UInt32, IViewBase[]>();
+            mCurrentDataViews = new Dictionary<UInt32, IViewBase[]>();
 
             mNavigationView = new NavigationView();
             mSomeIPParametersView = new SOMEIPParametersView();
@@ -50,11 +50,11 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
             // The first AddViews call must put the general parameters view first, because AddViews
             // later keeps tree node 0 and removes only the rest. Later rebuilds leave this view
             // out of the dictionary.
-            mcurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mGeneralParametersView }); 
+            mCurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mGeneralParametersView }); 
             mSplitContainer.Panel1.Controls.Add(mNavigationView);     
             mNavigationView.Dock = DockStyle.Fill;
 
-            mNavigationView.AddViews(mcurrentDataViews, AutosarLayer.eSoftwareComponentLayer);
+            mNavigationView.AddViews(mCurrentDataViews, AutosarLayer.eSoftwareComponentLayer);
             mNavigationView.ViewSelected += mNavigationView_ViewSelected;
         }
 
@@ -133,21 +133,21 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
         {
             // This drops the entry added by the constructor. The general view stays on screen only
             // as the retained tree node 0.
-            mcurrentDataViews.Clear();
+            mCurrentDataViews.Clear();
 
             if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eApplicationLayer))
             {
-                mcurrentDataViews.Add((UInt32)AutosarLayer.eApplicationLayer, new IViewBase[] { 
+                mCurrentDataViews.Add((UInt32)AutosarLayer.eApplicationLayer, new IViewBase[] { 
                                                                         mSomeIPParametersView,
                                                                         mNetworksView,
                                                                         mPDUTypesView});
             }
             if (mViewModel.SelectedLayerMode.LayerMode.HasFlag(AutosarLayer.eSoftwareComponentLayer))
             {
-                mcurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mSWCsView });
+                mCurrentDataViews.Add((UInt32)AutosarLayer.eSoftwareComponentLayer, new IViewBase[] { mSWCsView });
             }
 
-            mNavigationView.AddViews(mcurrentDataViews, mViewModel.SelectedLayerMode.LayerMode);
+            mNavigationView.AddViews(mCurrentDataViews, mViewModel.SelectedLayerMode.LayerMode);
         }          
         
         private void MainControl_HelpRequested(object sender, HelpEventArgs hlpevent)

@@ -28,8 +28,7 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
         {
             if (mTreeView.SelectedNode != null)
             {
-                IViewBase selectedView = mTreeView.SelectedNode.Tag as IViewBase;
-                return selectedView;
+                return mTreeView.SelectedNode.Tag as IViewBase;
             }
 
             return null;

@@ -73,27 +73,27 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
 
             mTB_DummyFEPName.Enabled = mParams.CreateDummyServiceFEPs;
 
-            foreach (var adaptiveMode in mParams.AutosarLayerModes)
+            foreach (var layerMode in mParams.AutosarLayerModes)
             {
-                mCbLayer.Properties.Items.Add(adaptiveMode);
+                mCbLayer.Properties.Items.Add(layerMode);
             }
 
             if (mParams.ContainsAdaptiveFile)
             {
-                foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
+                foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in mCbLayer.Properties.Items)
                 {
-                    eObject.CheckState = (eObject.Value as ViewAutosarLayerMode).LayerMode == AutosarLayer.eApplicationLayer ? CheckState.Checked : CheckState.Unchecked;
+                    item.CheckState = (item.Value as ViewAutosarLayerMode).LayerMode == AutosarLayer.eApplicationLayer ? CheckState.Checked : CheckState.Unchecked;
                 }
 
                 mCbLayer.ReadOnly = true;
             }
             else
             {
-                foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
+                foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in mCbLayer.Properties.Items)
                 {
                     // An entry is checked when its layer flag is contained in the saved selection.
                     // A combined selection of both layers therefore checks both entries.
-                    eObject.CheckState = mParams.SelectedLayerMode.LayerMode.HasFlag((eObject.Value as ViewAutosarLayerMode).LayerMode) ? CheckState.Checked : CheckState.Unchecked;
+                    item.CheckState = mParams.SelectedLayerMode.LayerMode.HasFlag((item.Value as ViewAutosarLayerMode).LayerMode) ? CheckState.Checked : CheckState.Unchecked;
                 }
             }
 
@@ -123,15 +123,15 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
         private void UpdateModelLayer()
         {
             AutosarLayer modelLayerMode = AutosarLayer.NONE;
-            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem eObject in mCbLayer.Properties.Items)
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in mCbLayer.Properties.Items)
             {
-                if (eObject.CheckState == CheckState.Checked)
+                if (item.CheckState == CheckState.Checked)
                 {
-                    if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eApplicationLayer))
+                    if ((item.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eApplicationLayer))
                     {
                         modelLayerMode |= AutosarLayer.eApplicationLayer;
                     }
-                    else if ((eObject.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eSoftwareComponentLayer))
+                    else if ((item.Value as ViewAutosarLayerMode).LayerMode.HasFlag(AutosarLayer.eSoftwareComponentLayer))
                     {
                         modelLayerMode |= AutosarLayer.eSoftwareComponentLayer;
                     }

@@ -72,11 +72,11 @@ namespace Vector.CANoe.FunctionBus.AUTOSARImporterGUI
         return;
       }
 
-      uint SdAepPort;
+      uint sdAepPort;
       // The port is read from the displayed text; text that is not an unsigned number clears the
       // model value instead of keeping the old one.
-      if (uint.TryParse(mCB_SDPort.Text, out SdAepPort))
-        mParams.SdAepPort = SdAepPort;
+      if (uint.TryParse(mCB_SDPort.Text, out sdAepPort))
+        mParams.SdAepPort = sdAepPort;
       else
         mParams.SdAepPort = null;
     }
