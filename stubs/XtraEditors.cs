@@ -15,12 +15,12 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
-    public enum ToolTipIconType { None, Information }
+    public enum ToolTipIconType { None }
 }
 
 namespace DevExpress.XtraEditors
 {
-    public enum NavigatorButtonsTextLocation { None, Center }
+    public enum NavigatorButtonsTextLocation { Center }
 
     public class LabelControl : Label
     {
@@ -111,7 +111,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Combo, DropDown }
+    public enum ButtonPredefines { Combo }
 
     public class CheckedListBoxItem
     {

@@ -185,7 +185,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, Never }
+    public enum ShowFilterPanelMode { Never }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
